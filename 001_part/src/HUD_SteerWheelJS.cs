@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Every method here is empty, so the component does nothing.
+/// </summary>
+[System.SerializableAttribute]
+public class HUD_SteerWheelJS : MonoBehaviour {
+        public virtual void Start() {
+        }
+        public virtual void Update() {
+        }
+        public virtual void Main() {
+        }
+}
