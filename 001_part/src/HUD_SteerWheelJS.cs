@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 [System.SerializableAttribute]
 public class HUD_SteerWheelJS : MonoBehaviour {
+        public UnityStandardAssets.Vehicles.Car.CarUserControl carControl;
         public virtual void Start() {
         }
         public virtual void Update() {

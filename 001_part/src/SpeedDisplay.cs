@@ -9,6 +9,7 @@ public class SpeedDisplay : MonoBehaviour {
     public GameObject pointer; // rpm pointer object
     public UnityEngine.UI.Text speedLabel;
     public float angle;
+    public GearBox gearBox;
     public virtual void Start() {
     }
     public virtual void Update() {

@@ -16,8 +16,8 @@ public class BikeCamera : MonoBehaviour {
 
 	// initialize camera
 	void CamInit() {
-		// Only saved index 1 is restored, by stepping once from camera 0.
-		if (PlayerPrefs.GetInt ("Bike Camera", 0) == 1)
+		// The saved index is restored by stepping from camera 0 up to it.
+		for (int i = PlayerPrefs.GetInt ("Bike Camera", 0); i > 0; i--)
 			ChangeCamera ();
 	}
 

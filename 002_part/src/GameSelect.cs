@@ -19,7 +19,7 @@ public class GameSelect : MonoBehaviour
 	public CameraInit cameraInit;
 	public LevelCore levelCore;
 	public SpeedDisplay speedDisplay;
-	public HUD_SteerWheel steerWheel;
+	public HUD_SteerWheelJS steerWheel;
 	public GarageWheels garageWheels;
 
 	public void SetCar()

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LevelsSettings 
+{
+	public static bool IS_OFFROAD_PLUS = false;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class OffroadSettings 
+{
+	public static float EXTRA_TIME = 0f;
+}
