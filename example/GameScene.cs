@@ -42,8 +42,7 @@ public class GameScene {
 		for (int i = 0; i < bikeCameras; i++) {
 			GameObject camera = new GameObject("Bike Camera " + (i + 1), menu);
 			scene.bikeCamera.cam[i] = camera.AddComponent<Camera>();
-			camera.AddComponent<AudioListener>();
-			scene.bikeCamera.cam[i].enabled = camera.GetComponent<AudioListener>().enabled = i == 0;
+			scene.bikeCamera.cam[i].enabled = camera.AddComponent<AudioListener>().enabled = i == 0;
 		}
 
 		GameObject rig = new GameObject("Camera Rig");
