@@ -69,21 +69,19 @@ public class GameSelect : MonoBehaviour
 		// Turn on the pivot itself
 		cameraInit.transform.FindChild("Pivot").gameObject.SetActive(true);
 
-		{
-			// With every pivot child now off, only the car's first camera is turned back on.
-			car.GetComponent<OfrroadCar>().cam[0].gameObject.SetActive(true);
-		}
+		// With every pivot child now off, only the car's first camera is turned back on.
+		car.GetComponent<OfrroadCar>().cam[0].gameObject.SetActive(true);
 	}
 
 	public void GetStartPosition()
 	{
-		CarSpecialSettings speci = car.GetComponent<CarSpecialSettings> ();
+		CarSpecialSettings special = car.GetComponent<CarSpecialSettings> ();
 		// Writes one entry per level, so the car's arrays must be at least levels.Length long.
-		for (int i = 0, count = levels.Length; i < count; i++)
+		for (int i = 0; i < levels.Length; i++)
 		{
-			StartPoint index = levels [i].GetComponentInChildren<StartPoint> ();
-			speci.startFixedPosition [i] = index.fixedPosition;
-			speci.startFixedEulerAngles [i] = index.fixedEulerAngles;
+			StartPoint startPoint = levels [i].GetComponentInChildren<StartPoint> ();
+			special.startFixedPosition [i] = startPoint.fixedPosition;
+			special.startFixedEulerAngles [i] = startPoint.fixedEulerAngles;
 		}
 	}
 
@@ -91,21 +89,21 @@ public class GameSelect : MonoBehaviour
 	{
 		CarSpecialSettings special = car.GetComponent<CarSpecialSettings> ();
 		// activeLevelId counts from 1, so level 1 maps to index 0.
-		StartPoint index = levels [LevelCoreSettings.activeLevelId - 1].GetComponentInChildren<StartPoint> ();
+		StartPoint startPoint = levels [LevelCoreSettings.activeLevelId - 1].GetComponentInChildren<StartPoint> ();
 
-		index.debug = true;
-		special.startFixedPosition [LevelCoreSettings.activeLevelId - 1] = index.fixedPosition;
-		special.startFixedEulerAngles [LevelCoreSettings.activeLevelId - 1] = index.fixedEulerAngles;
+		startPoint.debug = true;
+		special.startFixedPosition [LevelCoreSettings.activeLevelId - 1] = startPoint.fixedPosition;
+		special.startFixedEulerAngles [LevelCoreSettings.activeLevelId - 1] = startPoint.fixedEulerAngles;
 	}
 
 	public void SetStartTransform()
 	{
-		CarSpecialSettings carSpeci = car.GetComponent<CarSpecialSettings> ();
-		StartPoint index = levels [LevelCoreSettings.activeLevelId - 1].GetComponentInChildren<StartPoint> ();
+		CarSpecialSettings special = car.GetComponent<CarSpecialSettings> ();
+		StartPoint startPoint = levels [LevelCoreSettings.activeLevelId - 1].GetComponentInChildren<StartPoint> ();
 
-		index.debug = true;
-		carSpeci.startFixedPosition [LevelCoreSettings.activeLevelId - 1] = index.fixedPosition;
-		carSpeci.startFixedEulerAngles [LevelCoreSettings.activeLevelId - 1] = index.fixedEulerAngles;
+		startPoint.debug = true;
+		special.startFixedPosition [LevelCoreSettings.activeLevelId - 1] = startPoint.fixedPosition;
+		special.startFixedEulerAngles [LevelCoreSettings.activeLevelId - 1] = startPoint.fixedEulerAngles;
 	}
 
 	public void ChangeCamera()
