@@ -23,7 +23,7 @@ public class SpeedDisplay : MonoBehaviour {
         if(!(speed > 1)) {
             speed = 0;
         }
-        speedLabel.text = string.Format((string.Empty+"{0:0.}"), speed);
+        speedLabel.text = string.Format("{0:0.}", speed);
         // calculate the angle (180 degrees span the whole rpm range)
         angle = 90 - (rpm / maxRPM) * 90 * 2;
         // Example: rpm 0 gives 90 degrees, half of maxRPM gives 0, maxRPM gives -90.
