@@ -102,13 +102,13 @@ public class Settings : MonoBehaviour {
 	public static float getScaleX() {
 		// Ratio of the current screen width to the 1920 reference; a 960-wide screen gives 0.5, so
 		// a 200-unit control becomes 100 pixels.
-		return (float)Screen.width/orginalWidth;	
+		return Screen.width/orginalWidth;	
 	}
 	
 	public static float getScaleY() {
 		// Height is scaled on its own, so on a screen whose aspect differs from 1920×1200 the X
 		// and Y factors differ and layouts stretch rather than keeping proportions.
-		return (float)Screen.height/orginalHeight;
+		return Screen.height/orginalHeight;
 	}
 	
 	public static float scaleX(float val) {
