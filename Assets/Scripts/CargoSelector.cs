@@ -25,8 +25,7 @@ public class CargoSelector : MonoBehaviour
 		
 		if(cargoId>0)
 		{
-			GameObject cargoObject = cargo[cargoId - 1];
-			cargoObject.SetActive(true);
+			cargo[cargoId - 1].SetActive(true);
 		}
 	}
 	
